@@ -31,7 +31,7 @@ public class ExcelEPPlus : MonoBehaviour
             for (int col = 0; col < dt.Columns.Count; col++)
             {
                 var val = dt.Rows[row][col].ToString();
-                text.text += AppDomain.CurrentDomain.BaseDirectory + val + "    ";
+                text.text += val + "    ";
             }
             text.text += Environment.NewLine;
         }

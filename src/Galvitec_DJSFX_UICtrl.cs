@@ -313,7 +313,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								}
 
 								WriteExcel_Djsfx(target);
-								Process.Start(target);
+								Application.OpenURL(target);
 				}
 				/// <summary>
 				/// Being static, a keeps its value across scene reloads, so a restart without a new

@@ -430,9 +430,9 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 			}
 			GetValue();
 			WriteExcel(output);
-			// Opens the workbook with the OS default handler; it must already be saved and closed
-			// by EPPlus before this line.
-			Process.Start (output);
+			// Opens the workbook through the desktop's file opener; it must already be saved and
+			// closed by EPPlus before this line.
+			Application.OpenURL(output);
 			StartCoroutine(cailiao());
 		}
 	}
@@ -470,7 +470,7 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 			string output = Application.dataPath + "/xls/fbsf_2.xlsx";
 			//方便数据输出
 			WriteExcel_shuju(output);
-			Process.Start (output);
+			Application.OpenURL(output);
 			fbsf.GetComponent<Galvitec_FBSF_MainManage>().StepNext();
 			print(V_huifen);
 		}
@@ -491,7 +491,7 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 		{
 			File.Copy( input , output );
 		}
-		Process.Start (output);
+		Application.OpenURL(output);
 	}
 	public void TiShiOKButton(){
 		if (!tiShiImage.active) {

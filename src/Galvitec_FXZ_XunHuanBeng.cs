@@ -199,9 +199,8 @@ public class Galvitec_FXZ_XunHuanBeng : MonoBehaviour {
 				File.Copy(templet, handle);
 			}
 			WriteExcel(handle);
-			// Opens the written file with whatever program the operating system associates with
-			// .xlsx.
-			System.Diagnostics.Process.Start(handle);
+			// Opens the written file through the desktop's file opener.
+			Application.OpenURL(handle);
 			fxz.GetComponent<Galvitec_FXZ_MainManage> ().StepNext ();
 		}
 	}

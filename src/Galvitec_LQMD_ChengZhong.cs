@@ -215,7 +215,7 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 			}
 			GetValue (vv);
 			WriteExcel (handle);
-			System.Diagnostics.Process.Start (handle);
+			Application.OpenURL(handle);
 			//这里是按下选择题目里的某个液体执行的两个步骤
 			lqmd.GetComponent<Galvitec_LQMD_MainManage> ().StepNext ();
 			lqmd.GetComponent<Galvitec_LQMD_MainManage> ().OpenObjBoxCollider ();
@@ -275,7 +275,7 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 			string handle = Application.dataPath + "/xls/templet2.xlsx";
 			FileInfo file = new FileInfo(handle);
 			WriteExcel_Chengzhong(handle);
-			System.Diagnostics.Process.Start(handle);
+			Application.OpenURL(handle);
 		}
 	}
 	/// <summary>

@@ -136,8 +136,8 @@ public class Galvitec_LQMD_UICtrl : MonoBehaviour {
 		} else {
 			System.IO.File.Copy(path,path2);
 		}
-		// Opens the copy with the system's default program for xlsx files.
-		Process.Start (path2);
+		// Opens the copy through the desktop's file opener.
+		Application.OpenURL(path2);
 	}
 	public void TiShiOKButton(){
 			

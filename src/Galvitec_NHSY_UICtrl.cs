@@ -213,8 +213,8 @@ public class Galvitec_NHSY_UICtrl : MonoBehaviour {
             else
                 File.Copy(fileName, fileNameToAdd);
 
-            // The copy opens in whatever program the operating system links to that file type.
-            Process.Start(fileNameToAdd);
+            // The copy opens through the desktop's file opener.
+            Application.OpenURL(fileNameToAdd);
         }
     }
     /// <summary>

@@ -353,7 +353,7 @@ public class Galvitec_TBS_UICtrl : MonoBehaviour {
             WriteExcel(newfile);
 
             //打开新的excel，以查看写入内容
-            System.Diagnostics.Process.Start(newfile);
+            Application.OpenURL(newfile);
 
             tbs.GetComponent<Galvitec_TBS_MainManage>().StepNext();
         }

@@ -986,9 +986,8 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
             // computed values.
             WriteExcel(target);
 
-            // This hands the path to the operating system, which opens it with the program
-            // registered for .xlsx files.
-            System.Diagnostics.Process.Start(target);
+            // This hands the path to the desktop's file opener.
+            Application.OpenURL(target);
             // Advancing the step here is what stops Shuju from running again.
             tt.GetComponent<Galvitec_TT_MainManage>().StepNext();
         }

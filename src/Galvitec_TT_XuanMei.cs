@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using BehaviorDesigner.Runtime;
-using BehaviorDesigner.Runtime.Tasks;
 /// <summary>
 /// Click handler for the step-5 action of the object held in tt; the step counter lives in
 /// Galvitec_TT_MainManage and only moves through StepNext.

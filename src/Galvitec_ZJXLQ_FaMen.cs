@@ -274,9 +274,8 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
                 File.Copy(filePath, newPath);
             }
             WriteExcel(newPath);
-            // Process.Start on a document path hands it to the shell's file association, so a
-            // program able to open .xlsx must be registered.
-            System.Diagnostics.Process.Start(newPath);
+            // The path goes to the desktop's file opener.
+            Application.OpenURL(newPath);
             zjxlq.GetComponent<Galvitec_ZJXLQ_MainManage>().StepNext();
         }
     }

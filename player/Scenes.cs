@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The scenes, built in code in place of scene files. Objects are named after the fields that
+/// refer to them, so the same field name in several scripts means the same object; a scene's
+/// aliases ("Device.field=object") say where one object goes by two names or two by one.
+/// </summary>
+public static class Scenes
+{
+    static readonly Assembly Scripts = typeof(UILogin).Assembly;
+    static Dictionary<string, GameObject> built;
+    static Dictionary<string, string> aliases;
+    static Dictionary<string, int> sizes;
+
+    public static bool Build(object scene)
+    {
+        built = new Dictionary<string, GameObject>();
+        aliases = new Dictionary<string, string>();
+        sizes = new Dictionary<string, int>();
+        switch (scene.ToString())
+        {
+            case "0": Login(); return true;
+            case "1": Menu(); return true;
+            case "UIMain":
+                var image = Get("Image");
+                image.AddComponent<RectTransform>();
+                image.AddComponent<Image>();
+                image.transform.parent = Script<UIMain>("UIMain").transform;
+                return true;
+            case "UserLevel":
+                foreach (var t in new[] { typeof(ExcelEPPlus), typeof(ExcelNPOI), typeof(ExcelRead) })
+                {
+                    aliases[t.Name + ".text"] = t.Name;
+                    Script(t, t.Name);
+                }
+                Wire();
+                return true;
+            case "Galvitec_TBS":
+                Experiment("TBS", "tbs", "JiaShui JiaMei JiaoBan JiLiaoBeng QuYang GuoLv ShaoHui", 7,
+                    "JiLiaoBeng.shuiLiuPanel=LiuLiangChangePanel UICtrl.quYangPen=pen UICtrl.miDuImage1=miDu1 " +
+                    "UICtrl.miDuImage2=miDu2 JiaoBan.jianTou=JianTou JiLiaoBeng.jianTou=jianTou1",
+                    "miDuChangePanel LiuLiangChangePanel liZi liZi1 liZi2 miDu1 miDu2 xiaoTong pen JianTou jianTou1 " +
+                    "tongNeiShui tongNeiMei yangPen yangPen2 miduImage miduImage1 ganZao pen1 a floorButton " +
+                    "exitPanel againPanel returnPanel imageBg");
+                Floor();
+                foreach (var device in Devices()) Script<ShowName>(device).name = device;
+                Script<LookAt>("imageBg");
+                Wire();
+                return true;
+            default:
+                return false;
+        }
+    }
+
+    static void Login()
+    {
+        Script<UILogin>("UILogin");
+        Script<newTools>("newTools");
+        Wire();
+    }
+
+    static void Menu()
+    {
+        sizes["btn"] = 8;
+        Script<SceneChangeUICtrl>("SceneChangeUICtrl");
+        Wire();
+        for (int i = 0; i < 8; i++)
+        {
+            var button = Get("btn" + i);
+            button.transform.position = new Vector3(100 * i, 0, 0);
+            button.AddComponent<ShowImage_Name>().text_Name = Get("text_Name" + i);
+            button.AddComponent<Button>().enabled = i == 0;
+            Get("text_Name" + i).SetActive(false);
+        }
+    }
+
+    /// <summary>
+    /// An experiment scene: the manager object, the device objects (each script with OnMouseDown,
+    /// named after its class without the prefix) of which the manager's obj[] holds the first
+    /// objCount, the UICtrl, and the movie with PlayMovie.
+    /// </summary>
+    static void Experiment(string prefix, string manager, string devices, int objCount, string alias, string hidden)
+    {
+        foreach (var pair in alias.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            aliases[pair.Split('=')[0]] = pair.Split('=')[1];
+        var names = devices.Split(' ');
+        sizes["obj"] = objCount;
+        for (int i = 0; i < objCount; i++) aliases["obj" + i] = names[i];
+        Script(Scripts.GetType("Galvitec_" + prefix + "_MainManage"), manager);
+        foreach (var name in names)
+        {
+            var device = Script(Scripts.GetType("Galvitec_" + prefix + "_" + name), name).gameObject;
+            device.AddComponent<BoxCollider>();
+            device.AddComponent<SpectrumController>();
+            device.AddComponent<HighlightableObject>();
+        }
+        Script(Scripts.GetType("Galvitec_" + prefix + "_UICtrl"), "UICtrl");
+        Script<PlayMovie>("movie");
+        Get("movie").SetActive(false);
+        foreach (var name in hidden.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            Get(name).SetActive(false);
+    }
+
+    /// <summary>FloorChange on the scene's camera, p a second position above it.</summary>
+    static void Floor()
+    {
+        Script<FloorChange>("m_Camera");
+        Get("p").transform.position = new Vector3(0, 10, 0);
+    }
+
+    static IEnumerable<string> Devices()
+    {
+        return built.Values.Where(o => o.GetComponent<BoxCollider>() != null).Select(o => o.name).ToList();
+    }
+
+    static T Script<T>(string objectName) where T : Component
+    {
+        return (T)Script(typeof(T), objectName);
+    }
+
+    static Component Script(Type type, string objectName)
+    {
+        return Get(objectName).AddComponent(type);
+    }
+
+    /// <summary>The object of that name, made with the engine components the scripts look up.</summary>
+    static GameObject Get(string name)
+    {
+        if (aliases.TryGetValue(name, out var other)) name = other;
+        if (built.TryGetValue(name, out var o)) return o;
+        o = new GameObject(name);
+        o.AddComponent<Animator>();
+        o.AddComponent<Animation>();
+        o.AddComponent<ParticleSystem>();
+        built[name] = o;
+        return o;
+    }
+
+    /// <summary>Sets every public field of the scripts to the object its name (or alias) gives.</summary>
+    static void Wire()
+    {
+        foreach (var script in built.Values.ToList().SelectMany(o => o.Components).Where(c => c.GetType().Assembly == Scripts).ToList())
+        {
+            var owner = script.gameObject.name;
+            foreach (var field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (field.DeclaringType.Assembly != Scripts || field.GetValue(script) != null) continue;
+                var name = aliases.TryGetValue(owner + "." + field.Name, out var alias) ? alias
+                    : field.Name == "name" ? owner + ".name" : field.Name;
+                var value = Value(field.FieldType, name);
+                if (value != null) field.SetValue(script, value);
+            }
+        }
+    }
+
+    static object Value(Type type, string name)
+    {
+        if (type == typeof(GameObject)) return Get(name);
+        if (typeof(Component).IsAssignableFrom(type))
+        {
+            var o = Get(name);
+            return o.GetComponent(type) ?? o.AddComponent(type);
+        }
+        if (typeof(UnityEngine.Object).IsAssignableFrom(type))
+        {
+            var asset = (UnityEngine.Object)Activator.CreateInstance(type);
+            asset.name = name;
+            return asset;
+        }
+        if (type == typeof(GameObject[]))
+        {
+            sizes.TryGetValue(name, out var size);
+            return Enumerable.Range(0, size).Select(i => Get(name + i)).ToArray();
+        }
+        if (type == typeof(List<GameObject>))
+        {
+            sizes.TryGetValue(name, out var size);
+            return Enumerable.Range(0, size).Select(i => Get(name + i)).ToList();
+        }
+        return null;
+    }
+}
