@@ -29,9 +29,10 @@ public static class Player
     /// <summary>Registers the scene loader and loads scene 0; gives what it printed.</summary>
     public static string Start()
     {
-        Application.dataPath = AppDomain.CurrentDomain.BaseDirectory + "data";
+        Application.dataPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
         Engine.Loader = Scenes.Build;
         Engine.quit = false;
+        Engine.objects.Clear();
         Time.timeScale = 1;
         return Changes(() => Engine.Load(0), "start");
     }

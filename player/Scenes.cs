@@ -45,7 +45,7 @@ public static class Scenes
                     "JiLiaoBeng.shuiLiuPanel=LiuLiangChangePanel UICtrl.quYangPen=pen UICtrl.miDuImage1=miDu1 " +
                     "UICtrl.miDuImage2=miDu2 JiaoBan.jianTou=JianTou JiLiaoBeng.jianTou=jianTou1",
                     "miDuChangePanel LiuLiangChangePanel liZi liZi1 liZi2 miDu1 miDu2 xiaoTong pen JianTou jianTou1 " +
-                    "tongNeiShui tongNeiMei yangPen yangPen2 miduImage miduImage1 ganZao pen1 a floorButton " +
+                    "tongNeiShui tongNeiMei yangPen yangPen2 miduImage miduImage1 pen1 jiaoBan floorButton " +
                     "exitPanel againPanel returnPanel imageBg");
                 Floor();
                 foreach (var device in Devices()) Script<ShowName>(device).name = device;
