@@ -52,6 +52,22 @@ public static class Scenes
                 Script<LookAt>("imageBg");
                 Wire();
                 return true;
+            case "Galvitec_ZJXLQ":
+                Experiment("ZJXLQ", "zjxlq", "JiaShui JiaMei JiaJieZhi JiaoBan JiLiaoBeng FaMen QuYang GanZao ShaoHui", 9, "",
+                    "liuLiangPanel cam liZi1 liZi2 liZi3 liZi4 can mei jingMeiPan2 weiMeiPan2 jingMeiPan3 weiMeiPan3 " +
+                    "JianTou floorButton exitPanel againPanel returnPanel xiTongPanel");
+                Get("caoZuoButton").AddComponent<Button>();
+                Floor();
+                Wire();
+                return true;
+            case "Galvitec_FXZ":
+                Experiment("FXZ", "fxz", "JiaShui JiaMei JiaoBanJi BuShouJi QiPaoJi JiLiaoBeng XunHuanBeng GuoLvGanZao ShaoHui", 8,
+                    "XunHuanBeng.light=XunHuanBeng.light XunHuanBeng.jianTou=jianTou2",
+                    "BuShouJi.name QiPaoJi.name guoLvPen light XunHuanBeng.light deng shuiZhu1 jianTou2 jianTou liZi " +
+                    "xiTongPanel exitPanel againPanel returnPanel yaoJiPanel yaLiPanel cam xunHuanShuiZhu");
+                Get("caoZuo").AddComponent<Button>();
+                Wire();
+                return true;
             default:
                 return false;
         }

@@ -1,0 +1,29 @@
+using Xunit;
+
+/// <summary>Each experiment run from its menu button through every step to its opened workbook.</summary>
+public class ExperimentTests
+{
+    [Fact]
+    public void TheCycloneRunWritesTheChosenPressureRow()
+    {
+        var output = Play.Session("press ButtonLogin", "press ZJXLQButton", "press CaoZuoButton", "wait 1.1",
+            "click JiaShui", "wait 3.1", "click JiaMei", "wait 3.1", "click JiaJieZhi", "wait 5.1", "click JiaoBan",
+            "wait 2.1", "click JiLiaoBeng", "wait 1.1", "click FaMen", "press LiuLiang3", "wait 6.6", "click QuYang",
+            "wait 6.1", "click GanZao", "wait 8.3", "click ShaoHui", "wait 31.1", "press ButtonDuQuShuJu");
+        Assert.Contains("wenXin: 实验结束，读取数据", output);
+        Assert.Contains("zjxlq2.xlsx", output);
+        Assert.Equal(new[] { "0.06", "10.16", "62.58", "28.01" }, Play.Cells("zjxlq2.xlsx", "B6:E6"));
+    }
+
+    [Fact]
+    public void TheFlotationColumnRunWritesTheDoseAndPressureRow()
+    {
+        var output = Play.Session("press ButtonLogin", "press FXZButton", "press CaoZuoButton", "wait 1.1",
+            "click JiaShui", "wait 5.1", "click JiaMei", "wait 5.1", "click JiaoBanJi", "wait 5.1", "click BuShouJi",
+            "press BuShouJiA2", "wait 3.6", "click QiPaoJi", "wait 3.6", "click JiLiaoBeng", "wait 20.1",
+            "click XunHuanBeng", "press XunHuanYaLiB3", "wait 12.1", "click GuoLvGanZao", "wait 11.3",
+            "click ShaoHui", "wait 29.1", "press ReadOutButton");
+        Assert.Contains("fxz2.xlsx", output);
+        Assert.Equal(new[] { "1000", "450", "0.18", "7.95", "52.19", "25.94" }, Play.Cells("fxz2.xlsx", "B7:G7"));
+    }
+}
