@@ -68,6 +68,13 @@ public static class Scenes
                 Get("caoZuo").AddComponent<Button>();
                 Wire();
                 return true;
+            case "Galvitec_FBSF":
+                Experiment("FBSF", "fbsf", "JiaShui ZongKaiGuan Run FaMen JiaMei_5 YaoJi YaoJi2 FangPen KuoBan LuoCao GuoLv " +
+                    "ChePen_24 GanZao ShaoHui", 13, "UICtrl.camera_F=cam_F",
+                    "cao a pen pen2 zi xiTongPanel exitPanel againPanel returnPanel huifenxuanze camera_taicheng " +
+                    "camera_yaoji YaoJi.name YaoJi2.name cam_CaoNiu cam_Fa cam_KuoBan cam_ZongKaiGuan");
+                Wire();
+                return true;
             default:
                 return false;
         }

@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Xml.Linq;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Each experiment run from its menu button through every step to its opened workbook.</summary>
@@ -25,5 +28,19 @@ public class ExperimentTests
             "click ShaoHui", "wait 29.1", "press ReadOutButton");
         Assert.Contains("fxz2.xlsx", output);
         Assert.Equal(new[] { "1000", "450", "0.18", "7.95", "52.19", "25.94" }, Play.Cells("fxz2.xlsx", "B7:G7"));
+    }
+
+    [Fact]
+    public void TheStepwiseReleaseRunWritesTheSamplesRecord()
+    {
+        var clicks = "JiaShui ZongKaiGuan Run FaMen JiaMei_5 YaoJi YaoJi2 FaMen JiaShui FangPen KuoBan FaMen KuoBan FangPen " +
+            "LuoCao GuoLv FangPen FaMen JiaShui FangPen KuoBan FaMen KuoBan ChePen_24 LuoCao GuoLv GanZao ShaoHui";
+        var output = Play.Session(new[] { "press ButtonLogin", "press FBSFButton", "press Cailiao1", "press Bt4", "wait 31" }
+            .Concat(clicks.Split(' ').SelectMany(d => new[] { "click " + d, "wait 35" })).Concat(new[] { "press Shuju" }).ToArray());
+        Assert.Contains("wenXin: 实验结束，点击读取数据按钮，查看实验结果", output);
+        var record = XDocument.Load(Application.dataPath + "/fenbushifangshuju.xml").Root.Elements().Single(e => (string)e.Attribute("ID") == "4");
+        Assert.Equal((string)record.Attribute("value"), Play.Cells("fbsf_2.xlsx", "K8").Single());
+        Assert.Equal(record.Elements("zl").Select(e => (string)e.Attribute("Num")), Play.Cells("fbsf_2.xlsx", "D14:D19"));
+        Assert.Equal(record.Elements("hf").Select(e => (string)e.Attribute("text")), Play.Cells("fbsf_2.xlsx", "F14:F19"));
     }
 }
