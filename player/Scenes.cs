@@ -75,6 +75,17 @@ public static class Scenes
                     "camera_yaoji YaoJi.name YaoJi2.name cam_CaoNiu cam_Fa cam_KuoBan cam_ZongKaiGuan");
                 Wire();
                 return true;
+            case "Galvitec_DJS":
+                sizes["kuang"] = 6;
+                Experiment("DJSFX", "djs", "YanMo DiZhong JiaKuangJiang JiaYaoJi KaiQiFuXuanJi KaiQiFuXuanJi2 WeiMeiCao " +
+                    "XinJingXuanJiaKuangJiang JiaKuangJiang_QianTongJiangXuan QianTongZhongKuangCao QianTongFenLiJiaKuangJiang GuoLv", 10,
+                    "QianTongZhongKuangCao.QianTongFenLiCao=qianTongFenLiCao KaiQiFuXuanJi.weiMeiCao=WeiMeiCao " +
+                    "KaiQiFuXuanJi2.qianTongZhongKuangCao=QianTongZhongKuangCao",
+                    "shuoMingImage pen2 pen3 pen4 pen5 pen6 xinZhongKuangCao name1 name2 pen7 pen8 pen9 pen10 qianJingKuangCao " +
+                    "WeiMeiCao.name KaiQiFuXuanJi2.name QianTongZhongKuangCao.name qianTongFenLiCao xiTongPanel exitPanel " +
+                    "againPanel returnPanel YaoJiChangePanel jiaKuangJiang");
+                Wire();
+                return true;
             default:
                 return false;
         }
@@ -119,8 +130,6 @@ public static class Scenes
         {
             var device = Script(Scripts.GetType("Galvitec_" + prefix + "_" + name), name).gameObject;
             device.AddComponent<BoxCollider>();
-            device.AddComponent<SpectrumController>();
-            device.AddComponent<HighlightableObject>();
         }
         Script(Scripts.GetType("Galvitec_" + prefix + "_UICtrl"), "UICtrl");
         Script<PlayMovie>("movie");
@@ -160,6 +169,8 @@ public static class Scenes
         o.AddComponent<Animator>();
         o.AddComponent<Animation>();
         o.AddComponent<ParticleSystem>();
+        o.AddComponent<SpectrumController>();
+        o.AddComponent<HighlightableObject>();
         built[name] = o;
         return o;
     }

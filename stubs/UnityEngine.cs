@@ -391,6 +391,7 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
         static GameObject hovered;
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static void Print(string text) { printed.Add(text); }
 
@@ -439,7 +440,8 @@ namespace UnityEngine
         static IEnumerable<MonoBehaviour> Live()
         {
             return objects.ToList().Where(o => o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<MonoBehaviour>().ToList()).Where(b => b.enabled && b.gameObject.activeInHierarchy);
+                .SelectMany(o => o.components.OfType<MonoBehaviour>().Where(b => b.GetType().Assembly != typeof(Engine).Assembly).ToList())
+                .Where(b => b.enabled && b.gameObject.activeInHierarchy);
         }
 
         /// <summary>One frame of dt seconds of real time.</summary>
@@ -514,8 +516,10 @@ namespace UnityEngine
         /// <summary>Calls a private lifecycle or message method found by name, as Unity does.</summary>
         public static void Call(object target, string method, params object[] args)
         {
-            var m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, args.Select(a => a.GetType()).ToArray(), null);
+            var key = (target.GetType(), method);
+            if (!methods.TryGetValue(key, out var m))
+                methods[key] = m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                    null, args.Select(a => a.GetType()).ToArray(), null);
             if (m == null) return;
             try
             {

@@ -43,4 +43,19 @@ public class ExperimentTests
         Assert.Equal(record.Elements("zl").Select(e => (string)e.Attribute("Num")), Play.Cells("fbsf_2.xlsx", "D14:D19"));
         Assert.Equal(record.Elements("hf").Select(e => (string)e.Attribute("text")), Play.Cells("fbsf_2.xlsx", "F14:F19"));
     }
+
+    [Fact]
+    public void ThePolymetallicRunWritesTheDoseBlock()
+    {
+        var clicks = "YanMo DiZhong JiaKuangJiang JiaYaoJi KaiQiFuXuanJi JiaYaoJi KaiQiFuXuanJi WeiMeiCao XinJingXuanJiaKuangJiang " +
+            "JiaYaoJi KaiQiFuXuanJi JiaKuangJiang_QianTongJiangXuan JiaYaoJi KaiQiFuXuanJi2 QianTongZhongKuangCao " +
+            "QianTongFenLiJiaKuangJiang JiaYaoJi KaiQiFuXuanJi2 GuoLv";
+        var output = Play.Session(new[] { "press ButtonLogin", "press DJSButton", "press CaoZuoButton", "press Zn2SO4_2" }
+            .Concat(clicks.Split(' ').SelectMany(d => new[] { "click " + d, "wait 60" })).Concat(new[] { "press ReadOutButton" }).ToArray());
+        Assert.Contains("shuoMingText: 锌粗选加入硫酸铜 1000g/t", output);
+        Assert.Contains("DJSFX2.xlsx", output);
+        var cells = Play.Cells("DJSFX2.xlsx", "D7:G13");
+        Assert.Equal(new[] { "0.56", "16.47", "14.45", "4.12" }, cells.Take(4));
+        Assert.Equal(new[] { "100.00", "0.25", "6.66", "1.95" }, cells.Skip(24));
+    }
 }
