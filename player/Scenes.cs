@@ -86,6 +86,18 @@ public static class Scenes
                     "againPanel returnPanel YaoJiChangePanel jiaKuangJiang");
                 Wire();
                 return true;
+            case "Galvitec_LQMD":
+                sizes["pen"] = sizes["mei"] = 8;
+                var choices = "zhiliang50_25 zhiliang25_13 zhiliang13_6 zhiliang6_3 zhiliang3_05 huifen50_25_30 huifen50_25_506 " +
+                    "huifen25_13_16 huifen25_13_26 huifen25_13_15 huifen13_6_8 huifen13_6_136 huifen13_6_144 huifen6_3_4 " +
+                    "huifen6_3_65 huifen3_05_2 huifen3_05_34 huifen3_05_4";
+                Experiment("LQMD", "lqmd", "ChengZhong ChongXiMeiYang GuoLvMeiNi LaoFuChen GanZao PoSui ShaoHui", 7,
+                    "UICtrl.liJiPanel=panel_miduxuanze LaoFuChen.jianTuo=jianTou", choices + " can liZi tong panel_miduxuanze " +
+                    "jianTou xiTongPanel exitPanel againPanel returnPanel pen0 pen1 pen2 pen3 pen4 pen5 pen6 pen7 " +
+                    "mei0 mei1 mei2 mei3 mei4 mei5 mei6 mei7");
+                Get("ChengZhong").GetComponent<Galvitec_LQMD_ChengZhong>().aaa = choices.Split(' ').Select(Get).ToList();
+                Wire();
+                return true;
             default:
                 return false;
         }

@@ -58,4 +58,21 @@ public class ExperimentTests
         Assert.Equal(new[] { "0.56", "16.47", "14.45", "4.12" }, cells.Take(4));
         Assert.Equal(new[] { "100.00", "0.25", "6.66", "1.95" }, cells.Skip(24));
     }
+
+    [Fact]
+    public void TheFloatSinkRunWritesTheFractionsRecord()
+    {
+        var output = Play.Session("press ButtonLogin", "press LQMDButton", "press CaiLiaoPanel", "press mdxz25_13",
+            "press Huifen25_13_16", "press Midu 25_13", "press Getint 2", "click ChongXiMeiYang", "wait 160",
+            "click GuoLvMeiNi", "wait 8", "click LaoFuChen", "wait 150", "click GanZao", "wait 2", "click PoSui", "wait 11",
+            "click ShaoHui", "wait 30", "click ChengZhong");
+        var fraction = XDocument.Load(Application.dataPath + "/fuchenshuju.xml").Root.Elements().Single(e => (string)e.Attribute("ID") == "25_13");
+        var record = fraction.Elements().Single(e => (string)e.Attribute("ID") == "02");
+        Assert.Contains("t8: " + (string)record.Elements("zl").Last().Attribute("Num"), output);
+        Assert.Equal(new[] { (string)fraction.Attribute("cap"), (string)record.Element("chanlv").Attribute("text"),
+            (string)record.Element("huifen").Attribute("value"), (string)record.Attribute("Num") },
+            new[] { "C1", "G1", "J1", "D2" }.Select(c => Play.Cells("templet2.xlsx", c).Single()));
+        Assert.Equal(record.Elements("zl").Select(e => (string)e.Attribute("Num")), Play.Cells("templet2.xlsx", "C5:C12"));
+        Assert.Equal(record.Elements("hf").Select(e => (string)e.Attribute("Num")), Play.Cells("templet2.xlsx", "F5:F12"));
+    }
 }
