@@ -98,6 +98,19 @@ public static class Scenes
                 Get("ChengZhong").GetComponent<Galvitec_LQMD_ChengZhong>().aaa = choices.Split(' ').Select(Get).ToList();
                 Wire();
                 return true;
+            case "Galvitec_NHSY":
+                var same = "";
+                for (int i = 1; i <= 4; i++)
+                    foreach (var device in new[] { "JiaMei2", "JiaMei3", "JiaMei4" })
+                        same += $" {device}.mei{i}=meiyang{i} {device}.meilidu{i}=meiYangLiDu{i} {device}.meikg{i}=meiYangZhongLiang{i}";
+                Experiment("NHSY", "nhsy", "JiaMei1 JiaMei2 JiaMei3 JiaMei4 JiaShui RunButton DaoChuMeiYang ShaiFen HongGan ChengZhong ShaoHui", 11,
+                    same + " ChengZhong.zhuanTong=niHuaJi ChengZhong.zhuanTong1=niHuaJi1 ChengZhong.zhuanTong2=niHuaJi2 " +
+                    "ChengZhong.zhuanTong3=niHuaJi3", "meiyang1 meiyang2 meiyang3 meiyang4 meiYangLiDu1 meiYangLiDu2 " +
+                    "meiYangLiDu3 meiYangLiDu4 meiYangZhongLiang1 meiYangZhongLiang2 meiYangZhongLiang3 meiYangZhongLiang4 " +
+                    "niHuaJi1 niHuaJi2 niHuaJi3 timeTiShi_5 timeTiShi_15 timeTiShi_25 timeTiShi_30 xiTongPanel exitPanel " +
+                    "againPanel returnPanel meiYangChengQuPanel meiYanG_1 meiYanG_2 meiYanG_3 meiYanG_4");
+                Wire();
+                return true;
             default:
                 return false;
         }

@@ -75,4 +75,17 @@ public class ExperimentTests
         Assert.Equal(record.Elements("zl").Select(e => (string)e.Attribute("Num")), Play.Cells("templet2.xlsx", "C5:C12"));
         Assert.Equal(record.Elements("hf").Select(e => (string)e.Attribute("Num")), Play.Cells("templet2.xlsx", "F5:F12"));
     }
+
+    [Fact]
+    public void TheSlurryingRunsFourRoundsAndCopiesTheReference()
+    {
+        var rounds = Enumerable.Range(1, 4).SelectMany(r => new[] { "JiaMei" + r, "JiaShui", "RunButton", "DaoChuMeiYang", "ShaiFen", "HongGan", "ChengZhong" });
+        var output = Play.Session(new[] { "press ButtonLogin", "press NHSYButton", "press MeiYangChengQuButton", "press MeiYangChengQu_OK", "wait 1.1" }
+            .Concat(rounds.Concat(new[] { "ShaoHui" }).SelectMany(d => new[] { "click " + d, "wait 30" })).Concat(new[] { "press ShuJuCanKaoButton" }).ToArray());
+        Assert.Contains("tiaoSuQiText: 50r/min", output);
+        Assert.Equal(new[] { "11.93Kg", "6.85Kg", "4.08Kg", "1.87Kg" }, Enumerable.Range(1, 4)
+            .Select(i => Engine.objects.Single(o => o.name == "meiyangzhongliangText" + i).GetComponent<UnityEngine.UI.Text>().text));
+        Assert.Contains("nihua2.xls", output);
+        Assert.Equal(System.IO.File.ReadAllBytes(Application.dataPath + "/xls/nihua.xls"), System.IO.File.ReadAllBytes(Application.dataPath + "/xls/nihua2.xls"));
+    }
 }
