@@ -111,6 +111,21 @@ public static class Scenes
                     "againPanel returnPanel meiYangChengQuPanel meiYanG_1 meiYanG_2 meiYanG_3 meiYanG_4");
                 Wire();
                 return true;
+            case "Galvitec_TT":
+                sizes["btn"] = 11;
+                Experiment("TT", "tt", "QiDongTiaoTaiJi TongShuiAnNiu JiaMei XuanMei HongGan ChengZhong ShaoHui", 7,
+                    "moive_Plane.movie=moive_Plane", "jingmei zhongmei ganshi jingmeiname zhongmeiname ganshiname moive_Plane " +
+                    "liZi liZi2 liZi3 pinLvPanel zhenFuPanel canShuTiaoZheng cam_PinLv t_Canvas cam_ZhenFu meiYangChengQu " +
+                    "luRuShuJu xiTongPanel exitPanel againPanel returnPanel mei jianTou jianTou2");
+                Script<Galvitec_TT_Moive_FanGun>("moive_Plane").time = 20;
+                Get("zhenFu").GetComponent<Animation>().clips["Take 001"] = new AnimationState { length = 3 };
+                Get("canShuTiaoZhengButton").AddComponent<Button>();
+                Wire();
+                for (int i = 0; i < 11; i++) Get("btn" + i).AddComponent<Button>();
+                for (int i = 1; i <= 8; i++)
+                    foreach (var kind in new[] { "r", "a" })
+                        Get("y_input_" + kind + i).GetComponent<InputField>().textComponent = Get("y_" + kind + i).GetComponent<Text>();
+                return true;
             default:
                 return false;
         }
