@@ -35,7 +35,7 @@ public class TtTests
 
         tt.JiSuan();
         Assert.Equal(0, tt.gan_r1);
-        Assert.Equal(tt.yuan_r1, tt.jingmei_r1);
+        Assert.Equal(tt.yuan_r1, tt.jingmei_r1 + tt.zhongmei_r1, 3);
         Assert.Equal(new[] { tt.yuan_a5, tt.yuan_a5, tt.yuan_a5 }, new[] { tt.jingmei_a5, tt.zhongmei_a5, tt.gan_a5 });
     }
 }
