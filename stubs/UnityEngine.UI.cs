@@ -33,10 +33,7 @@ namespace UnityEngine.UI
 
     public class Image : Graphic { }
 
-    public class Selectable : EventSystems.UIBehaviour
-    {
-        public bool interactable = true;
-    }
+    public class Selectable : EventSystems.UIBehaviour { }
 
     public class Button : Selectable { }
 

@@ -43,7 +43,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
             get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -89,7 +88,7 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentValue;
@@ -107,11 +106,7 @@ namespace UnityEngine
             }
         }
 
-        public void SetParent(Transform p) { parent = p; }
-
         public Transform Find(string n) { return children.FirstOrDefault(c => c.gameObject.name == n); }
-
-        public IEnumerator GetEnumerator() { return children.GetEnumerator(); }
     }
 
     public class RectTransform : Transform { }
@@ -313,7 +308,6 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime;
         public static float unscaledDeltaTime;
-        public static float time;
     }
 
     public static class Screen
@@ -327,7 +321,6 @@ namespace UnityEngine
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
         public static float Log(float f) { return (float)Math.Log(f); }
-        public static float Log(float f, float p) { return (float)Math.Log(f, p); }
         public static float Log10(float f) { return (float)Math.Log10(f); }
     }
 
@@ -449,7 +442,6 @@ namespace UnityEngine
         {
             Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
-            Time.time += Time.deltaTime;
             Input.down.Clear();
             Input.down.UnionWith(Input.queued);
             Input.queued.Clear();
