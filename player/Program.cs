@@ -113,8 +113,8 @@ public static class Player
         try { action(); }
         catch (ArgumentException e) { Engine.Print(e.Message); }
         var output = new System.Text.StringBuilder("> " + command + "\n");
-        var shown = Engine.objects.Where(o => active.ContainsKey(o) && o.activeInHierarchy && !active[o]).Select(o => o.name);
-        var hidden = Engine.objects.Where(o => active.ContainsKey(o) && !o.activeInHierarchy && active[o]).Select(o => o.name);
+        var shown = Engine.objects.Where(o => active.ContainsKey(o) && o.activeInHierarchy && !active[o]).Select(o => o.name).ToList();
+        var hidden = Engine.objects.Where(o => active.ContainsKey(o) && !o.activeInHierarchy && active[o]).Select(o => o.name).ToList();
         if (shown.Any()) output.Append("shown: " + string.Join(", ", shown) + "\n");
         if (hidden.Any()) output.Append("hidden: " + string.Join(", ", hidden) + "\n");
         foreach (var t in Engine.objects.SelectMany(o => o.Components.OfType<Text>()))

@@ -246,16 +246,9 @@ public static class Scenes
             asset.name = name;
             return asset;
         }
-        if (type == typeof(GameObject[]))
-        {
-            sizes.TryGetValue(name, out var size);
-            return Enumerable.Range(0, size).Select(i => Get(name + i)).ToArray();
-        }
-        if (type == typeof(List<GameObject>))
-        {
-            sizes.TryGetValue(name, out var size);
-            return Enumerable.Range(0, size).Select(i => Get(name + i)).ToList();
-        }
-        return null;
+        if (type != typeof(GameObject[]) && type != typeof(List<GameObject>)) return null;
+        sizes.TryGetValue(name, out var size);
+        var objects = Enumerable.Range(0, size).Select(i => Get(name + i)).ToArray();
+        return type.IsArray ? (object)objects : objects.ToList();
     }
 }

@@ -24,8 +24,6 @@ namespace UnityEngine
             var go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.keep = true;
         }
-
-        public override string ToString() { return name; }
     }
 
     public class GameObject : Object
@@ -218,12 +216,10 @@ namespace UnityEngine
         {
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
-        public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object o) { return o is Vector3 v && v == this; }
         public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode(); }
-        public override string ToString() { return "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ", " + z.ToString("0.0") + ")"; }
     }
 
     public struct Quaternion
@@ -356,7 +352,7 @@ namespace UnityEngine
     public static class GUI
     {
         public static void DrawTexture(Rect position, Texture image) { DrawTexture(position, image, ScaleMode.StretchToFill); }
-        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { Engine.drawn.Add(image); }
+        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { }
     }
 
     public static class GUILayout
@@ -375,7 +371,6 @@ namespace UnityEngine
     {
         public static readonly List<GameObject> objects = new List<GameObject>();
         public static readonly List<string> printed = new List<string>();
-        public static readonly List<Texture> drawn = new List<Texture>();
         public static Func<object, bool> Loader;
         public static event Action<float, float> Tweens;
         public static bool quit;
@@ -432,7 +427,7 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Live()
         {
-            return objects.ToList().Where(o => o.activeInHierarchy)
+            return objects.ToList()
                 .SelectMany(o => o.components.OfType<MonoBehaviour>().Where(b => b.GetType().Assembly != typeof(Engine).Assembly).ToList())
                 .Where(b => b.enabled && b.gameObject.activeInHierarchy);
         }
@@ -446,10 +441,7 @@ namespace UnityEngine
             Input.down.UnionWith(Input.queued);
             Input.queued.Clear();
             foreach (var b in Live())
-            {
-                if (!b.enabled || !b.gameObject.activeInHierarchy) continue;
                 if (started.Add(b)) Call(b, "Start");
-            }
             foreach (var b in Live()) Call(b, "Update");
             if (hovered != null && hovered.activeInHierarchy)
                 foreach (var b in hovered.components.OfType<MonoBehaviour>().ToList()) Call(b, "OnMouseOver");
@@ -464,7 +456,6 @@ namespace UnityEngine
             GUILayout.clicked.Clear();
             GUILayout.clicked.UnionWith(GUILayout.queued);
             GUILayout.queued.Clear();
-            drawn.Clear();
             foreach (var b in Live()) Call(b, "OnGUI");
             GUILayout.clicked.Clear();
             if (pendingLoad != null) Load(pendingLoad);
