@@ -51,8 +51,8 @@ public class ExcelEPPlus : MonoBehaviour
         try
         {
             using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var excelPackage = new ExcelPackage(fs))
             {
-                var excelPackage = new ExcelPackage(fs);
                 var dt = new DataTable();
                 var workSheet = excelPackage.Workbook;
                 if (workSheet != null)

@@ -42,10 +42,12 @@ public class Galvitec_DJSFX_GuoLv : MonoBehaviour {
     }
 
     /// <summary>
-    /// The click runs regardless of the current step; only the highlight depends on step 19.
+    /// The click, like the highlight, acts only at step 19.
     /// </summary>
     private void OnMouseDown()
     {
+        Refresh();
+        if (step != 19) return;
         tiShiImage.SetActive(false);
         // kuang must hold at least six elements or this throws.
         kuang[0].SetActive(false);

@@ -430,9 +430,11 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 			}
 			GetValue();
 			WriteExcel(output);
-			// Opens the workbook through the desktop's file opener; it must already be saved and
-			// closed by EPPlus before this line.
-			Application.OpenURL(output);
+			// Opens a copy through the desktop's file opener: the program that shows it may keep it
+			// open, and fbsf_2.xlsx is written again at step 29.
+			string view = Application.dataPath + "/xls/fbsf_1.xlsx";
+			File.Copy( output , view , true );
+			Application.OpenURL(view);
 			StartCoroutine(cailiao());
 		}
 	}

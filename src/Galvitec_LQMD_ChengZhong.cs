@@ -215,7 +215,11 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 			}
 			GetValue (vv);
 			WriteExcel (handle);
-			Application.OpenURL(handle);
+			// A copy is opened, since the program that shows it may keep it open and templet2.xlsx
+			// is written again at step 8.
+			string view = Application.dataPath + "/xls/templet1.xlsx";
+			File.Copy (handle, view, true);
+			Application.OpenURL(view);
 			//这里是按下选择题目里的某个液体执行的两个步骤
 			lqmd.GetComponent<Galvitec_LQMD_MainManage> ().StepNext ();
 			lqmd.GetComponent<Galvitec_LQMD_MainManage> ().OpenObjBoxCollider ();
@@ -426,7 +430,7 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 		return Name;
 	}
 	/// <summary>
-	/// The first package is opened only to check that the file can be read and is never disposed; a
+	/// The first package is opened only to check that the file can be read and is disposed at once; a
 	/// failure is shown through txt1, but the using block below still runs and will throw the same
 	/// error.
 	/// </summary>
@@ -436,6 +440,7 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 		newFile = new FileInfo (outputDir);
 		try{
 			ExcelPackage xlsx1 = new ExcelPackage(newFile);
+			xlsx1.Dispose();
 		}catch(Exception ex){
 			txt1 = "TTTTTTTTTTTTT   "+outputDir+"  "+ex.ToString ();
 		}

@@ -70,7 +70,9 @@ public class Galvitec_TT_ChengZhong : MonoBehaviour
     void OnMouseDown()
     {
         Refresh();
-        if(step == 7)
+        // Without a weight in input_text the click does nothing, so it can be typed and clicked again.
+        float zl;
+        if(step == 7 && float.TryParse(input_text.text, out zl))
         {
             tiShiImage.SetActive(false);
             music.Stop();
@@ -78,9 +80,7 @@ public class Galvitec_TT_ChengZhong : MonoBehaviour
             tt.GetComponent<Galvitec_TT_MainManage>().CloseObjBoxCollider();
             //选煤界面启动
             Galvitec_TT_UICtrl._instance.JiSuan();
-			// float.Parse throws on empty or non-numeric input, and the handler stops before the
-			// colliders are restored.
-			Galvitec_TT_UICtrl._instance.input_zl = float.Parse(input_text.text);
+			Galvitec_TT_UICtrl._instance.input_zl = zl;
 
             //三种煤重量计算
 			Galvitec_TT_UICtrl._instance.jingmei_zl = Galvitec_TT_UICtrl._instance.All_jingmei_r * Galvitec_TT_UICtrl._instance.input_zl * 0.01f;

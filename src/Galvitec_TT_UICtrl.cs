@@ -212,8 +212,7 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     //频率下拉按钮
     public void PinLvDropDownButton()
     {
-        // The flag mirrors the panel's visibility. PinLvChangeButton hides the panel without
-        // resetting the flag, so the next click sets it false and does not reopen it.
+        // The flag mirrors the panel's visibility; PinLvChangeButton hides the panel and resets it.
         if (!isPLClick)
         {
             pinLvPanel.SetActive(true);
@@ -230,13 +229,13 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     {
         pinLvText.text = str;
         pinLvPanel.SetActive(false);
+        isPLClick = false;
 
     }
     //幅值下拉按钮
     public void ZhenFuDropDownButton()
     {
-        // The same applies here: ZhenFuChangeButton hides the panel but leaves isZFClick true, so
-        // one extra click is needed to reopen it.
+        // The same applies here: ZhenFuChangeButton hides the panel and resets isZFClick.
         if (!isZFClick)
         {
             zhenFuPanel.SetActive(true);
@@ -253,6 +252,7 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     {
         zhenFuText.text = str;
         zhenFuPanel.SetActive(false);
+        isZFClick = false;
 
     }
 

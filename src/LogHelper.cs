@@ -48,12 +48,21 @@ public class LogHelper
         // hold the process open at exit.
         ThreadStart ts = delegate
         {
-            UdpClient client=new UdpClient(ipAddress,ipPort);
-            // Encoding.Default is the system code page, so the bytes for non-ASCII text depend on
-            // the machine's locale.
-            byte[] data = Encoding.Default.GetBytes(Convert.ToString(message));
-            client.Send(data, data.Length);
-            client.Close();
+            // A message that can't be sent is dropped, as UDP drops it on the way; the socket is
+            // closed either way.
+            try
+            {
+                using (UdpClient client = new UdpClient(ipAddress, ipPort))
+                {
+                    // Encoding.Default is the system code page, so the bytes for non-ASCII text
+                    // depend on the machine's locale.
+                    byte[] data = Encoding.Default.GetBytes(Convert.ToString(message));
+                    client.Send(data, data.Length);
+                }
+            }
+            catch (SocketException)
+            {
+            }
         };
         new Thread(ts) { IsBackground = true }.Start();
     }

@@ -47,12 +47,13 @@ public class ExperimentTests
     [Fact]
     public void ThePolymetallicRunWritesTheDoseBlock()
     {
-        var clicks = "YanMo DiZhong JiaKuangJiang JiaYaoJi KaiQiFuXuanJi JiaYaoJi KaiQiFuXuanJi WeiMeiCao XinJingXuanJiaKuangJiang " +
+        var clicks = "GuoLv YanMo DiZhong JiaKuangJiang JiaYaoJi KaiQiFuXuanJi JiaYaoJi KaiQiFuXuanJi WeiMeiCao XinJingXuanJiaKuangJiang " +
             "JiaYaoJi KaiQiFuXuanJi JiaKuangJiang_QianTongJiangXuan JiaYaoJi KaiQiFuXuanJi2 QianTongZhongKuangCao " +
             "QianTongFenLiJiaKuangJiang JiaYaoJi KaiQiFuXuanJi2 GuoLv";
         var output = Play.Session(new[] { "press ButtonLogin", "press DJSButton", "press CaoZuoButton", "press Zn2SO4_2" }
             .Concat(clicks.Split(' ').SelectMany(d => new[] { "click " + d, "wait 60" })).Concat(new[] { "press ReadOutButton" }).ToArray());
         Assert.Contains("shuoMingText: 锌粗选加入硫酸铜 1000g/t", output);
+        Assert.Contains("> click GuoLv\n> wait 60\n> click YanMo", output);
         Assert.Contains("DJSFX2.xlsx", output);
         var cells = Play.Cells("DJSFX2.xlsx", "D7:G13");
         Assert.Equal(new[] { "0.56", "16.47", "14.45", "4.12" }, cells.Take(4));
