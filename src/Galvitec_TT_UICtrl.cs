@@ -370,6 +370,13 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     public void LuRuShuJu_OK()
     {
         Refresh();
+        // Every entry must hold a number: JiSuan parses them all at the weighing step, after the
+        // colliders are closed.
+        float value;
+        foreach (Text entry in new Text[] { y_r1, y_r2, y_r3, y_r4, y_r5, y_r6, y_r7, y_r8, y_a1, y_a2, y_a3, y_a4, y_a5, y_a6, y_a7, y_a8 })
+        {
+            if (!float.TryParse(entry.text, out value)) return;
+        }
         // Only at step 1 does confirming data advance the flow. It reopens the colliders closed by
         // MeiYangChengQuButton and starts the clip bg1 chosen there.
         if (step == 1)

@@ -9,9 +9,10 @@ public class TtTests
     public void TheJigRunSplitsEachFractionsYieldAmongItsProducts()
     {
         var output = Play.Session("press ButtonLogin", "press TTButton", "press CanShuTiaoZhengButton", "press CanShu_OK", "wait 6.6",
-            "press MeiYangChengQuButton", "press MeiYang_OK", "press Shili1", "type y_input_r8 21.80", "press LuRuShuJu_OK",
+            "press MeiYangChengQuButton", "press MeiYang_OK", "press LuRuShuJu_OK", "press Shili1", "type y_input_r8 21.80", "press LuRuShuJu_OK",
             "click QiDongTiaoTaiJi", "wait 2", "click TongShuiAnNiu", "wait 3", "click JiaMei", "wait 26", "click XuanMei", "wait 4.1",
             "click HongGan", "wait 4.1", "click ChengZhong", "type input_text 50", "click ChengZhong", "wait 4.1", "click ShaoHui", "wait 29.1", "press Shuju");
+        Assert.Contains("> press LuRuShuJu_OK\n> press Shili1", output);
         Assert.Contains("jingmei_zl_text: ", output);
         Assert.Contains("tiaotai2.xlsx", output);
         Assert.Equal(21.80f, Cell("D19"));
