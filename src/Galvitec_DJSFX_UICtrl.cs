@@ -97,8 +97,8 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 				}
 				public void ExitOkButton()
 				{
-								SceneChangeUICtrl._instants.Return();
-								SceneChangeUICtrl._instants.Quit();
+								SceneChangeUICtrl._instance.Return();
+								SceneChangeUICtrl._instance.Quit();
 				}
 				public void ExitCancelButton()
 				{
@@ -128,7 +128,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 				}
 				public void ReturnOkButton()
 				{
-								SceneChangeUICtrl._instants.Return();
+								SceneChangeUICtrl._instance.Return();
 								Application.LoadLevel(1);
 				}
 				public void ReturnCancelButton()

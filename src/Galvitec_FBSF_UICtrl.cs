@@ -91,8 +91,8 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 	
 	public void ExitOkButton()
 	{
-		SceneChangeUICtrl._instants.Return();
-		SceneChangeUICtrl._instants.Quit();
+		SceneChangeUICtrl._instance.Return();
+		SceneChangeUICtrl._instance.Quit();
 	}
 	
 	public void ExitCancelButton()
@@ -127,7 +127,7 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 	}
 	public void ReturnOkButton()
 	{
-		SceneChangeUICtrl._instants.Return();
+		SceneChangeUICtrl._instance.Return();
 		Application.LoadLevel(1);
 	}
 	public void ReturnCancelButton()

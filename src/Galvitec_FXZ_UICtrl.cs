@@ -122,10 +122,10 @@ public class Galvitec_FXZ_UICtrl : MonoBehaviour {
 	public void ExitOkButton()
 	{
 		// Return is called before Quit.
-		SceneChangeUICtrl._instants.Return ();
+		SceneChangeUICtrl._instance.Return ();
 		
 		
-		SceneChangeUICtrl._instants.Quit ();
+		SceneChangeUICtrl._instance.Quit ();
 	}
 	
 	public void ExitCancelButton()

@@ -89,8 +89,8 @@ public class Galvitec_LQMD_UICtrl : MonoBehaviour {
 	}
 	public void ExitOkButton(){
 		// Return runs before Quit on the shared scene controller.
-		SceneChangeUICtrl._instants.Return ();
-		SceneChangeUICtrl._instants.Quit ();
+		SceneChangeUICtrl._instance.Return ();
+		SceneChangeUICtrl._instance.Quit ();
 	}
 	public void ExitCancelButton(){
 		exitPanel.SetActive (false);

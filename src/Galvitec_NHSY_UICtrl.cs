@@ -93,8 +93,8 @@ public class Galvitec_NHSY_UICtrl : MonoBehaviour {
     {
         // Return runs before Quit, so any state reset done by the scene-change controller happens
         // before the application exits.
-        SceneChangeUICtrl._instants.Return();
-        SceneChangeUICtrl._instants.Quit();
+        SceneChangeUICtrl._instance.Return();
+        SceneChangeUICtrl._instance.Quit();
     }
     public void ExitCancelButton()
     {
@@ -124,7 +124,7 @@ public class Galvitec_NHSY_UICtrl : MonoBehaviour {
     public void ReturnOkButton()
     {
 
-        SceneChangeUICtrl._instants.Return();
+        SceneChangeUICtrl._instance.Return();
 
         // Return loads the scene at build index 1, so the order of scenes in the build settings
         // matters here.

@@ -469,10 +469,10 @@ public class Galvitec_TBS_UICtrl : MonoBehaviour {
 
 	public void ExitOkButton()
 	{
-		SceneChangeUICtrl._instants.Return ();
+		SceneChangeUICtrl._instance.Return ();
 		// Return is called before Quit so the shared scene controller resets before the
 		// application closes.
-		SceneChangeUICtrl._instants.Quit ();
+		SceneChangeUICtrl._instance.Quit ();
 	}
 
 	public void ExitCancelButton()
@@ -506,7 +506,7 @@ public class Galvitec_TBS_UICtrl : MonoBehaviour {
 
 	public void ReturnOkButton()
 	{
-		SceneChangeUICtrl._instants.Return ();
+		SceneChangeUICtrl._instance.Return ();
 		// Scene index 1 is the selection screen per the surrounding comment.
 		Application.LoadLevel(1);
 	}

@@ -1027,9 +1027,9 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     public void ExitOkButton()
     {
 
-        // Return is called before Quit. Both go through the static _instants of SceneChangeUICtrl.
-        SceneChangeUICtrl._instants.Return();//回到场景选择界面
-        SceneChangeUICtrl._instants.Quit();//退出当前场景
+        // Return is called before Quit. Both go through the static _instance of SceneChangeUICtrl.
+        SceneChangeUICtrl._instance.Return();//回到场景选择界面
+        SceneChangeUICtrl._instance.Quit();//退出当前场景
 
     }
     public void ExitCancelButton()
@@ -1055,7 +1055,7 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
     }
     public void ReturnOkButton()
     {
-        SceneChangeUICtrl._instants.Return();//回到场景选择界面
+        SceneChangeUICtrl._instance.Return();//回到场景选择界面
         // Build index 1 is loaded after SceneChangeUICtrl.Return has been called.
         Application.LoadLevel(1);
     }

@@ -112,8 +112,8 @@ public class Galvitec_ZJXLQ_UICtrl : MonoBehaviour {
     {
         // Return only writes a debug message. Quit then calls Application.Quit, which has no
         // effect inside the editor.
-        SceneChangeUICtrl._instants.Return();
-        SceneChangeUICtrl._instants.Quit();
+        SceneChangeUICtrl._instance.Return();
+        SceneChangeUICtrl._instance.Quit();
     }
     public void ExitCancelButton()
     {

@@ -9,7 +9,7 @@ using System;
 /// </summary>
 public class SceneChangeUICtrl : MonoBehaviour {
 
-    public static SceneChangeUICtrl _instants;
+    public static SceneChangeUICtrl _instance;
 
     //按钮
     public GameObject[] btn;
@@ -36,7 +36,7 @@ public class SceneChangeUICtrl : MonoBehaviour {
     void Awake()
     {
 
-        _instants = this;
+        _instance = this;
         StartPos();
         // "date" is set to 0 in Awake, before Start reads it, so Start always takes case 0.
         PlayerPrefs.SetInt("date", 0);

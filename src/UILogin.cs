@@ -3,7 +3,7 @@ using System.Collections;
 using System;
 
 public class UILogin : MonoBehaviour {
-    public static UILogin _instants = null;
+    public static UILogin _instance = null;
 
     public UnityEngine.UI.Image i;
 
@@ -18,7 +18,7 @@ public class UILogin : MonoBehaviour {
 
     void Awake()
     {
-        _instants = this;
+        _instance = this;
     }
 
     // Use this for initialization
