@@ -42,7 +42,6 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
     /// seconds for 1.
     /// </summary>
     int z;
-    string c;
 
     public GameObject jianTou;
     public AudioClip bg;
@@ -211,10 +210,10 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
         }
         yield return new WaitForSeconds(2.5f);
 
-        // The butyl xanthate dose depends on Galvitec_DJSFX_UICtrl.a: 1 gives 60, 2 gives 40 and 3
+        // The butyl xanthate dose depends on Galvitec_DJSFX_UICtrl.yaoJiOption: 1 gives 60, 2 gives 40 and 3
         // gives 20 g/t. For any other value no xanthate line or animation is shown, but the 2.5 s
         // wait below still runs.
-        if(Galvitec_DJSFX_UICtrl.a == 1)
+        if(Galvitec_DJSFX_UICtrl.yaoJiOption == 1)
         {
             RandomZ();
             dingHuangYaoZhenGuan.GetComponent<Animator>().Play("Galvitec_DJS_JiaYaoJi_DingHuangYao_QianTongCuXuan");
@@ -228,7 +227,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
                 timeText.text = "加入药剂后需搅拌30秒";
             }
         }
-        if (Galvitec_DJSFX_UICtrl.a == 2)
+        if (Galvitec_DJSFX_UICtrl.yaoJiOption == 2)
         {
             RandomZ();
             dingHuangYaoZhenGuan.GetComponent<Animator>().Play("Galvitec_DJS_JiaYaoJi_DingHuangYao_QianTongCuXuan");
@@ -242,7 +241,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
                 timeText.text = "加入药剂后需搅拌30秒";
             }
         }
-        if (Galvitec_DJSFX_UICtrl.a == 3)
+        if (Galvitec_DJSFX_UICtrl.yaoJiOption == 3)
         {
             RandomZ();
             dingHuangYaoZhenGuan.GetComponent<Animator>().Play("Galvitec_DJS_JiaYaoJi_DingHuangYao_QianTongCuXuan");
@@ -284,7 +283,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
     }
 
     /// <summary>
-    /// Zinc roughing reagents. The copper sulfate dose is 500 g/t only when a is 5 and 1000 g/t
+    /// Zinc roughing reagents. The copper sulfate dose is 500 g/t only when yaoJiOption is 5 and 1000 g/t
     /// otherwise. The first note has no tube animation of its own, since liuSuanTongZhenGuan was
     /// already played in OnMouseDown.
     /// </summary>
@@ -293,7 +292,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
         RandomZ();
         shuoMingImage.SetActive(true);
 
-        if (Galvitec_DJSFX_UICtrl.a == 1)
+        if (Galvitec_DJSFX_UICtrl.yaoJiOption == 1)
         {
             shuoMingText.text = "锌粗选加入硫酸铜 1000g/t";
             if (z == 0)
@@ -305,7 +304,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
                 timeText.text = "加入药剂后需搅拌30秒";
             }
         }
-        else if(Galvitec_DJSFX_UICtrl.a == 5)
+        else if(Galvitec_DJSFX_UICtrl.yaoJiOption == 5)
         {
             shuoMingText.text = "锌粗选加入硫酸铜 500g/t";
             if (z == 0)
@@ -396,7 +395,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
     }
 
     /// <summary>
-    /// Lead-copper cleaning, with 3.5 s per reagent. The zinc sulfate dose is 500 g/t only when a
+    /// Lead-copper cleaning, with 3.5 s per reagent. The zinc sulfate dose is 500 g/t only when yaoJiOption
     /// is 4 and 1100 g/t otherwise.
     /// </summary>
     IEnumerator WaitStep_13()
@@ -404,7 +403,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
         RandomZ();
         shuoMingImage.SetActive(true);
 
-        if (Galvitec_DJSFX_UICtrl.a == 1)
+        if (Galvitec_DJSFX_UICtrl.yaoJiOption == 1)
         {
             shuoMingText.text = "铅铜精选加入硫酸锌 1100g/t";
             if (z == 0)
@@ -416,7 +415,7 @@ public class Galvitec_DJSFX_JiaYaoJi : MonoBehaviour {
                 timeText.text = "加入药剂后需搅拌30秒";
             }
         }
-        else if(Galvitec_DJSFX_UICtrl.a == 4)
+        else if(Galvitec_DJSFX_UICtrl.yaoJiOption == 4)
         {
             shuoMingText.text = "铅铜精选加入硫酸锌 500g/t";
             if (z == 0)

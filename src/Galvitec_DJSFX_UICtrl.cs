@@ -157,7 +157,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 				}
 
 				/// <summary>
-				/// Each dose button stores a choice in the static a, which later picks the assay
+				/// Each dose button stores a choice in the static yaoJiOption, which later picks the assay
 				/// table written to the spreadsheet, and advances from step 0 to 1. The step 0
 				/// check lets only the first choice count.
 				/// </summary>
@@ -168,7 +168,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								{
 												// 1 is shared by several buttons: HuangYao_60,
 												// Zn2SO4_1 and Cu2SO4_1 all give the same results.
-												a = 1;
+												yaoJiOption = 1;
 												huangYaoPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -183,7 +183,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								Refresh();
 								if (step == 0)
 								{
-												a = 2;
+												yaoJiOption = 2;
 												huangYaoPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -198,7 +198,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								Refresh();
 								if (step == 0)
 								{
-												a = 3;
+												yaoJiOption = 3;
 												huangYaoPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -213,7 +213,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								Refresh();
 								if (step == 0)
 								{
-												a = 1;
+												yaoJiOption = 1;
 												liuSuanXinPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -230,7 +230,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								{
 												// 4 selects the table whose row 9 values are much
 												// higher than in the other cases.
-												a = 4;
+												yaoJiOption = 4;
 												liuSuanXinPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -245,7 +245,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								Refresh();
 								if (step == 0)
 								{
-												a = 1;
+												yaoJiOption = 1;
 												liuSuanTongPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -262,7 +262,7 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								{
 												// 5 reuses rows 7 to 9 from case 1 and differs only
 												// in rows 10 to 13.
-												a = 5;
+												yaoJiOption = 5;
 												liuSuanTongPanel.SetActive(false);
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().OpenObjBoxCollider();
 												djs.GetComponent<Galvitec_DJSFX_MainManage>().StepNext();
@@ -316,10 +316,10 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 								Application.OpenURL(target);
 				}
 				/// <summary>
-				/// Being static, a keeps its value across scene reloads, so a restart without a new
+				/// Being static, yaoJiOption keeps its value across scene reloads, so a restart without a new
 				/// dose choice reuses the earlier one.
 				/// </summary>
-				public static int a;
+				public static int yaoJiOption;
 				public void  WriteExcel_Djsfx(	string outputDir)
 				{
 
@@ -332,10 +332,10 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 
                                               
 												// Rows 7 to 13 and columns D to G are written as
-												// text strings, not numbers. If a is 0 or not 1 to
+												// text strings, not numbers. If yaoJiOption is 0 or not 1 to
 												// 5, nothing is written or saved, and the file is
 												// opened as a plain copy of the template.
-												switch (a)
+												switch (yaoJiOption)
 												{
 												case 1:
 																sheet.Cells["D7"].Value = "0.86";

@@ -9,7 +9,7 @@ using System.Diagnostics;
 
 /// <summary>
 /// Handles step 6 (open the valve and pick a pressure) and step 10 (write and open the results
-/// sheet); a stores which pressure was picked.
+/// sheet); yaLiOption stores which pressure was picked.
 /// </summary>
 public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
 {
@@ -25,7 +25,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
     public GameObject liZi3;
     public GameObject liZi4;
     public GameObject can;
-    int a;
+    int yaLiOption;
     public GameObject cam;//发尘摄像头
     public GameObject fCam;//反应摄像头
     public GameObject zhiZhen;
@@ -75,15 +75,15 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
     }
 
     /// <summary>
-    /// Panel button for pressure choice 1; a = 1 later picks the B6:E6 row written by WriteExcel.
-    /// LiuLiang2 to LiuLiang4 differ only in a and the gauge clip.
+    /// Panel button for pressure choice 1; yaLiOption = 1 later picks the B6:E6 row written by WriteExcel.
+    /// LiuLiang2 to LiuLiang4 differ only in yaLiOption and the gauge clip.
     /// </summary>
     public void LiuLiang1()
     {
         Refresh();
         if (step == 6)
         {
-            a = 1;
+            yaLiOption = 1;
             liuLiangPanel.SetActive(false);
             transform.GetComponent<Animator>().Play("Galvitec_ZJXLQ_FaMen");
             StartCoroutine(WaitLiuLiang1());
@@ -131,7 +131,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
         Refresh();
         if (step == 6)
         {
-            a = 2;
+            yaLiOption = 2;
             liuLiangPanel.SetActive(false);
             transform.GetComponent<Animator>().Play("Galvitec_ZJXLQ_FaMen");
             StartCoroutine(WaitLiuLiang2());
@@ -171,7 +171,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
         Refresh();
         if (step == 6)
         {
-            a = 3;
+            yaLiOption = 3;
             liuLiangPanel.SetActive(false);
             transform.GetComponent<Animator>().Play("Galvitec_ZJXLQ_FaMen");
             StartCoroutine(WaitLiuLiang3());
@@ -211,7 +211,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
         Refresh();
         if (step == 6)
         {
-            a = 4;
+            yaLiOption = 4;
             liuLiangPanel.SetActive(false);
             transform.GetComponent<Animator>().Play("Galvitec_ZJXLQ_FaMen");
             StartCoroutine(WaitLiuLiang4());
@@ -283,7 +283,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
 
     /// <summary>
     /// Fills row 6 of the second worksheet with fixed result strings for the chosen pressure. When
-    /// a is not 1 to 4, nothing is written or saved.
+    /// yaLiOption is not 1 to 4, nothing is written or saved.
     /// </summary>
     public void WriteExcel(string outputDir)
     {
@@ -293,7 +293,7 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
             // EPPlus 4 and earlier index worksheets from 1, so this is the first sheet in those
             // versions.
             ExcelWorksheet worksheet = package.Workbook.Worksheets[1];
-            switch (a)
+            switch (yaLiOption)
             {
                 case 1:
                     // The values are written as text, so Excel stores them as strings rather than
