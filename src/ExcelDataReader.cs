@@ -54,15 +54,15 @@ public class ExcelEPPlus : MonoBehaviour
             using (var excelPackage = new ExcelPackage(fs))
             {
                 var dt = new DataTable();
-                var workSheet = excelPackage.Workbook;
-                if (workSheet != null)
+                var workbook = excelPackage.Workbook;
+                if (workbook != null)
                 {
-                    if (workSheet.Worksheets.Count > 0)
+                    if (workbook.Worksheets.Count > 0)
                     {
                         // Indexing by name yields null for an absent sheet, and Dimension is null
                         // on an empty one; either way the exception is caught below and null is
                         // returned.
-                        var sheet = workSheet.Worksheets[sheetName];
+                        var sheet = workbook.Worksheets[sheetName];
                         int rowCount = sheet.Dimension.End.Row;
                         int columnCount = sheet.Dimension.End.Column;
                         // Headers always come from row 1. With isFirstRowColumn false, row 1 is
@@ -352,19 +352,19 @@ public class ExcelRead : MonoBehaviour
 
 
     /// <summary>
-    /// Writes a fixed sample sheet to outputDir, which is a file path. The Value column is only
+    /// Writes a fixed sample sheet to the file outputPath. The Value column is only
     /// headed; no cell below it is set.
     /// </summary>
-    public void WriteExcel(string outputDir)
+    public void WriteExcel(string outputPath)
     {
-        FileInfo newFile = new FileInfo(outputDir);
+        FileInfo newFile = new FileInfo(outputPath);
         if (newFile.Exists)
         {
             // An existing file is removed so EPPlus creates a new package instead of opening the
             // old one.
             newFile.Delete();
             // A fresh FileInfo is needed because Exists on the old instance is cached.
-            newFile = new FileInfo(outputDir);
+            newFile = new FileInfo(outputPath);
         }
         using (ExcelPackage excelPackage = new ExcelPackage(newFile))
         {

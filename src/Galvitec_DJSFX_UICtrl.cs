@@ -320,10 +320,10 @@ public class Galvitec_DJSFX_UICtrl : MonoBehaviour
 				/// dose choice reuses the earlier one.
 				/// </summary>
 				public static int yaoJiOption;
-				public void  WriteExcel_Djsfx(	string outputDir)
+				public void  WriteExcel_Djsfx(	string outputPath)
 				{
 
-									FileInfo fi = new FileInfo(outputDir);//~~~~~~~文件路径名读进来了
+									FileInfo fi = new FileInfo(outputPath);//~~~~~~~文件路径名读进来了
 										using (ExcelPackage package = new ExcelPackage(fi))//using是.net中一种管理资源的机制，可以动态管理资源
 										{
 												// Worksheets[1] is the first sheet in the EPPlus

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.IO;
-using System.IO;
 using UnityEngine.UI;
 using OfficeOpenXml;
 using Microsoft;
@@ -187,20 +186,20 @@ public class Galvitec_FXZ_XunHuanBeng : MonoBehaviour {
 			tiShiImage.SetActive (false);
 			music.Stop ();
 			string templet = Application.dataPath + "/xls/fxz.xlsx";
-			string handle = Application.dataPath + "/xls/fxz2.xlsx";
-			FileInfo file = new FileInfo(handle);
+			string target = Application.dataPath + "/xls/fxz2.xlsx";
+			FileInfo file = new FileInfo(target);
 			if (file.Exists)
 			{
 				file.Delete();
-				File.Copy(templet, handle);
+				File.Copy(templet, target);
 			}
 			else
 			{
-				File.Copy(templet, handle);
+				File.Copy(templet, target);
 			}
-			WriteExcel(handle);
+			WriteExcel(target);
 			// Opens the written file through the desktop's file opener.
-			Application.OpenURL(handle);
+			Application.OpenURL(target);
 			fxz.GetComponent<Galvitec_FXZ_MainManage> ().StepNext ();
 		}
 	}
@@ -210,9 +209,9 @@ public class Galvitec_FXZ_XunHuanBeng : MonoBehaviour {
 	/// example, dose 2 with pressure 3 writes 1000, 450, 0.18, 7.95, 52.19, 25.94. Values are
 	/// stored as text, not numbers.
 	/// </summary>
-	public void WriteExcel(string outputDir)
+	public void WriteExcel(string outputPath)
 	{
-		FileInfo newFile = new FileInfo(outputDir);
+		FileInfo newFile = new FileInfo(outputPath);
 		using (ExcelPackage package = new ExcelPackage(newFile))
 		{
 			// Worksheets[1] is taken as the first sheet of the template.

@@ -359,9 +359,9 @@ public class Galvitec_TBS_UICtrl : MonoBehaviour {
         }
 	}
 
-	public void WriteExcel(string outputDir)
+	public void WriteExcel(string outputPath)
 	{
-		FileInfo existingFile=new FileInfo(outputDir);
+		FileInfo existingFile=new FileInfo(outputPath);
 		using(ExcelPackage package=new ExcelPackage(existingFile))
 		{
 			// Uses Worksheets[1]; in EPPlus versions with 1-based sheet indexing this is the first

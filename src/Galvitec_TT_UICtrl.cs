@@ -861,9 +861,9 @@ public class Galvitec_TT_UICtrl : MonoBehaviour
         }
 
     }
-    public void WriteExcel(string outputDir)
+    public void WriteExcel(string outputPath)
     {
-        FileInfo fileInfo = new FileInfo(outputDir);
+        FileInfo fileInfo = new FileInfo(outputPath);
         using (ExcelPackage package = new ExcelPackage(fileInfo))
         {
             // Worksheets[1] is the first sheet, because EPPlus worksheet indexing here starts at

@@ -285,9 +285,9 @@ public class Galvitec_ZJXLQ_FaMen : MonoBehaviour
     /// Fills row 6 of the second worksheet with fixed result strings for the chosen pressure. When
     /// yaLiOption is not 1 to 4, nothing is written or saved.
     /// </summary>
-    public void WriteExcel(string outputDir)
+    public void WriteExcel(string outputPath)
     {
-        FileInfo existingFile = new FileInfo(outputDir);
+        FileInfo existingFile = new FileInfo(outputPath);
         using (ExcelPackage package = new ExcelPackage(existingFile))
         {
             // EPPlus 4 and earlier index worksheets from 1, so this is the first sheet in those
