@@ -280,40 +280,23 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 	/// without padding to a common width.
 	/// </summary>
 	public void GetValue(){
-		int hf = hfid_value;
-		String huifenStr = GetNameByNumericID_huifen(""+hf);
+		V_huifen = GetNameByNumericID_huifen(""+hfid_value);
 		
-		String zl1NumStr = GetNameByNumericID_zl(""+hf , "01");
-		String zl2NumStr = GetNameByNumericID_zl(""+hf , "02");
-		String zl3NumStr = GetNameByNumericID_zl(""+hf , "03");
-		String zl4NumStr = GetNameByNumericID_zl(""+hf , "04");
-		String zl5NumStr = GetNameByNumericID_zl(""+hf , "05");
-		String zl6NumStr = GetNameByNumericID_zl(""+hf , "06");
+		V_zl1 = GetNameByNumericID_zl(""+hfid_value , "01");
+		V_zl2 = GetNameByNumericID_zl(""+hfid_value , "02");
+		V_zl3 = GetNameByNumericID_zl(""+hfid_value , "03");
+		V_zl4 = GetNameByNumericID_zl(""+hfid_value , "04");
+		V_zl5 = GetNameByNumericID_zl(""+hfid_value , "05");
+		V_zl6 = GetNameByNumericID_zl(""+hfid_value , "06");
 
-		String hf1TextStr = GetNameByNumericID_hf(""+hf , "07");
-		String hf2TextStr = GetNameByNumericID_hf(""+hf , "08");
-		String hf3TextStr = GetNameByNumericID_hf(""+hf , "09");
+		V_hf1 = GetNameByNumericID_hf(""+hfid_value , "07");
+		V_hf2 = GetNameByNumericID_hf(""+hfid_value , "08");
+		V_hf3 = GetNameByNumericID_hf(""+hfid_value , "09");
 		// The ID is "010", not "10"; the lookup compares strings, so it must match the XML
 		// attribute text exactly.
-		String hf4TextStr = GetNameByNumericID_hf(""+hf , "010");
-		String hf5TextStr = GetNameByNumericID_hf(""+hf , "011");
-		String hf6TextStr = GetNameByNumericID_hf(""+hf , "012");
-
-		V_huifen = huifenStr;
-		
-		V_zl1 = zl1NumStr;
-		V_zl2 = zl2NumStr;
-		V_zl3 = zl3NumStr;
-		V_zl4 = zl4NumStr;
-		V_zl5 = zl5NumStr;
-		V_zl6 = zl6NumStr;
-		
-		V_hf1 = hf1TextStr;
-		V_hf2 = hf2TextStr;
-		V_hf3 = hf3TextStr;
-		V_hf4 = hf4TextStr;
-		V_hf5 = hf5TextStr;
-		V_hf6 = hf6TextStr;
+		V_hf4 = GetNameByNumericID_hf(""+hfid_value , "010");
+		V_hf5 = GetNameByNumericID_hf(""+hfid_value , "011");
+		V_hf6 = GetNameByNumericID_hf(""+hfid_value , "012");
 	}
 	
 	/// <summary>
@@ -368,9 +351,9 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 	/// Writes only the sample name into K8; the data cells stay empty until WriteExcel_shuju runs
 	/// at step 29.
 	/// </summary>
-	public void WriteExcel(string outputDir)
+	public void WriteExcel(string outputPath)
 	{
-		FileInfo fileInfo = new FileInfo(outputDir);
+		FileInfo fileInfo = new FileInfo(outputPath);
 		using (ExcelPackage pck = new ExcelPackage(fileInfo))
 		{
 			// EPPlus in this version indexes worksheets from 1, so this is the first sheet.
@@ -383,9 +366,9 @@ public class Galvitec_FBSF_UICtrl : MonoBehaviour {
 	/// Rewrites K8 and fills D14 to D19 with the zl values and F14 to F19 with the hf values, one
 	/// row per pair.
 	/// </summary>
-	public void WriteExcel_shuju(string outputDir)
+	public void WriteExcel_shuju(string outputPath)
 	{
-		FileInfo fileInfo = new FileInfo(outputDir);
+		FileInfo fileInfo = new FileInfo(outputPath);
 		using (ExcelPackage pck = new ExcelPackage(fileInfo))
 		{
 			ExcelWorksheet workSheet = pck.Workbook.Worksheets[1];

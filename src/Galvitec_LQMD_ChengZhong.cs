@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.IO;
-using System.IO;
 using UnityEngine.UI;
 using OfficeOpenXml;
 using Microsoft;
@@ -203,22 +202,22 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 		Refresh ();
 		if (step == 1) {
 			string templet = Application.dataPath + "/xls/templet.xlsx";
-			string handle = Application.dataPath + "/xls/templet2.xlsx";
-			FileInfo file = new FileInfo (handle);
+			string target = Application.dataPath + "/xls/templet2.xlsx";
+			FileInfo file = new FileInfo (target);
 			if (file.Exists) {
 				file.Delete ();
 			}
-			File.Copy (templet, handle);
+			File.Copy (templet, target);
 			// Hides every object in aaa; an empty list hides nothing.
 			for (int i = 0; i < aaa.Count; i++) {
 				aaa [i].SetActive (false);
 			}
 			GetValue (vv);
-			WriteExcel (handle);
+			WriteExcel (target);
 			// A copy is opened, since the program that shows it may keep it open and templet2.xlsx
 			// is written again at step 8.
 			string view = Application.dataPath + "/xls/templet1.xlsx";
-			File.Copy (handle, view, true);
+			File.Copy (target, view, true);
 			Application.OpenURL(view);
 			//这里是按下选择题目里的某个液体执行的两个步骤
 			lqmd.GetComponent<Galvitec_LQMD_MainManage> ().StepNext ();
@@ -276,10 +275,9 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 			t8.text = V_zl8;
 
 
-			string handle = Application.dataPath + "/xls/templet2.xlsx";
-			FileInfo file = new FileInfo(handle);
-			WriteExcel_Chengzhong(handle);
-			Application.OpenURL(handle);
+			string target = Application.dataPath + "/xls/templet2.xlsx";
+			WriteExcel_Chengzhong(target);
+			Application.OpenURL(target);
 		}
 	}
 	/// <summary>
@@ -288,49 +286,26 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 	/// </summary>
 	public void GetValue(string z){
 		
-		int t = tt;
-		string a3 = GetNameByNumericID (z);
-		string a4 = GetNameByNumericID_zhiliang (z, "0" + t);
-		string b4 = GetName_chanlv (z, "0" + t);
-		string c4 = GetName_huifen (z, "0" + t);
-
-		string a5 = GetNameByNumericID_zl (z, "0"+t, "001");
-		string b5 = GetNameByNumericID_zl (z, "0"+t, "002");
-		string c5 = GetNameByNumericID_zl (z, "0"+t, "003");
-		string d5 = GetNameByNumericID_zl (z, "0"+t, "004");
-		string e5 = GetNameByNumericID_zl (z, "0"+t, "005");
-		string f5 = GetNameByNumericID_zl (z, "0"+t, "006");
-		string g5 = GetNameByNumericID_zl (z, "0"+t, "007");
-		string h5 = GetNameByNumericID_zl (z, "0"+t, "008");
-
-		string a6 = GetNameByNumericID_hf (z, "0" + t, "001");
-		string b6 = GetNameByNumericID_hf (z, "0" + t, "002");
-		string c6 = GetNameByNumericID_hf (z, "0" + t, "003");
-		string d6 = GetNameByNumericID_hf (z, "0" + t, "004");
-		string e6 = GetNameByNumericID_hf (z, "0" + t, "005");
-		string f6 = GetNameByNumericID_hf (z, "0" + t, "006");
-		string g6 = GetNameByNumericID_hf (z, "0" + t, "007");
-		string h6 = GetNameByNumericID_hf (z, "0" + t, "008");
-		V_liji = a3;
-		V_zhiliang = a4;
-		V_chanlv = b4;
-		V_huifen = c4;
-		V_zl1 = a5;
-		V_zl2 = b5;
-		V_zl3 = c5;
-		V_zl4 = d5;
-		V_zl5 = e5;
-		V_zl6 = f5;
-		V_zl7 = g5;
-		V_zl8 = h5;
-		V_hf1 = a6;
-		V_hf2 = b6;
-		V_hf3 = c6;
-		V_hf4 = d6;
-		V_hf5 = e6;
-		V_hf6 = f6;
-		V_hf7 = g6;
-		V_hf8 = h6;
+		V_liji = GetNameByNumericID (z);
+		V_zhiliang = GetNameByNumericID_zhiliang (z, "0" + tt);
+		V_chanlv = GetName_chanlv (z, "0" + tt);
+		V_huifen = GetName_huifen (z, "0" + tt);
+		V_zl1 = GetNameByNumericID_zl (z, "0"+tt, "001");
+		V_zl2 = GetNameByNumericID_zl (z, "0"+tt, "002");
+		V_zl3 = GetNameByNumericID_zl (z, "0"+tt, "003");
+		V_zl4 = GetNameByNumericID_zl (z, "0"+tt, "004");
+		V_zl5 = GetNameByNumericID_zl (z, "0"+tt, "005");
+		V_zl6 = GetNameByNumericID_zl (z, "0"+tt, "006");
+		V_zl7 = GetNameByNumericID_zl (z, "0"+tt, "007");
+		V_zl8 = GetNameByNumericID_zl (z, "0"+tt, "008");
+		V_hf1 = GetNameByNumericID_hf (z, "0" + tt, "001");
+		V_hf2 = GetNameByNumericID_hf (z, "0" + tt, "002");
+		V_hf3 = GetNameByNumericID_hf (z, "0" + tt, "003");
+		V_hf4 = GetNameByNumericID_hf (z, "0" + tt, "004");
+		V_hf5 = GetNameByNumericID_hf (z, "0" + tt, "005");
+		V_hf6 = GetNameByNumericID_hf (z, "0" + tt, "006");
+		V_hf7 = GetNameByNumericID_hf (z, "0" + tt, "007");
+		V_hf8 = GetNameByNumericID_hf (z, "0" + tt, "008");
 	}
 	/// <summary>
 	/// Each lookup reloads the whole XML file; GetValue makes 20 such loads. A missing node returns
@@ -338,94 +313,94 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 	/// </summary>
 	public string GetNameByNumericID(string lijiID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList [@ID='" + lijiID + "']");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("cap").ToString ();
+			Name = xe1.GetAttribute ("cap");
 		}
 		return Name;
 	}
 	public string GetNameByNumericID_zhiliang(string lijiID,string zhiliangID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList[@ID='" + lijiID + "']/Zhiliang [@ID='"+zhiliangID+"']");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("Num").ToString ();
+			Name = xe1.GetAttribute ("Num");
 		}
 
 		return Name;
 	}
 	public string GetName_chanlv(string lijiID,string zhiliangID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList[@ID='" + lijiID + "']/Zhiliang[@ID='"+zhiliangID+"']/chanlv [@text]");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("text").ToString ();
+			Name = xe1.GetAttribute ("text");
 		}
 
 		return Name;
 	}
 	public string GetName_huifen(string lijiID,string zhiliangID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList[@ID='" + lijiID + "']/Zhiliang[@ID='"+zhiliangID+"']/huifen [@value]");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("value").ToString ();
+			Name = xe1.GetAttribute ("value");
 		}
 			
 		return Name;
 	}
 	public string GetNameByNumericID_zl(string lijiID,string zhiliangID,string zlID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList[@ID='" + lijiID + "']/Zhiliang[@ID='"+zhiliangID+"']/zl [@ID='"+zlID+"']");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("Num").ToString ();
+			Name = xe1.GetAttribute ("Num");
 		}
 		return Name;
 	}
 	public string GetNameByNumericID_hf(string lijiID,string zhiliangID,string hfID)
 	{
-		string dirPath = Application.dataPath + "/fuchenshuju.xml";
+		string path = Application.dataPath + "/fuchenshuju.xml";
 		XmlDocument xmlDoc = new XmlDocument ();
-		xmlDoc.Load(dirPath);
+		xmlDoc.Load(path);
 		XmlElement Fuxuanshuju = xmlDoc.DocumentElement;
 		string Name = string.Empty;
 		///指定到父节点
 		XmlNode xn1 = Fuxuanshuju.SelectSingleNode("/Fuxuanshuju/LijiList[@ID='" + lijiID + "']/Zhiliang[@ID='"+zhiliangID+"']/hf [@ID='"+hfID+"']");
 		XmlElement xe1 = (XmlElement)xn1;
 		if (xe1 != null) {
-			Name = xe1.GetAttribute ("Num").ToString ();
+			Name = xe1.GetAttribute ("Num");
 		}
 		return Name;
 	}
@@ -434,15 +409,14 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 	/// failure is shown through txt1, but the using block below still runs and will throw the same
 	/// error.
 	/// </summary>
-	public void WriteExcel(string outputDir)
+	public void WriteExcel(string outputPath)
 	{
-		FileInfo newFile = null;
-		newFile = new FileInfo (outputDir);
+		FileInfo newFile = new FileInfo (outputPath);
 		try{
 			ExcelPackage xlsx1 = new ExcelPackage(newFile);
 			xlsx1.Dispose();
 		}catch(Exception ex){
-			txt1 = "TTTTTTTTTTTTT   "+outputDir+"  "+ex.ToString ();
+			txt1 = "TTTTTTTTTTTTT   "+outputPath+"  "+ex.ToString ();
 		}
 		using (ExcelPackage package = new ExcelPackage(newFile))
 		{
@@ -460,9 +434,9 @@ public class Galvitec_LQMD_ChengZhong : MonoBehaviour {
 	/// <summary>
 	/// Rows 5..12 take items 1..8: mass in column C and ash in column F.
 	/// </summary>
-	public void WriteExcel_Chengzhong(string outputDir)
+	public void WriteExcel_Chengzhong(string outputPath)
 	{
-		FileInfo newFile = new FileInfo(outputDir);
+		FileInfo newFile = new FileInfo(outputPath);
 		using (ExcelPackage package = new ExcelPackage(newFile))
 		{
 			ExcelWorksheet worksheet = package.Workbook.Worksheets[1];
